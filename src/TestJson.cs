@@ -4,7 +4,7 @@ using UnityEngine;
 /// Holds one question, three answers and the index of the correct answer.
 /// </summary>
 [System.Serializable]
-public class Json : MonoBehaviour {
+public class TestJson : MonoBehaviour {
 
 
     public string Quets = "?";
