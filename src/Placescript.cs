@@ -51,7 +51,7 @@ public class Placescript : MonoBehaviour {
     {
 
         // button must use the same numbering as CorrectAns set in the inspector.
-        if(Pquiz[counters].CorrectAns == button)
+        if(Pquiz[counters - 1].CorrectAns == button)
         {
 
             Scoremanager.Instance.UpdateScpre();

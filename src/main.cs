@@ -59,7 +59,7 @@ public class main : MonoBehaviour {
     public void CheckAnswer (int bttn)
     {
 
-        if (quiz[counter].CorrectAnswer == bttn)
+        if (quiz[counter - 1].CorrectAnswer == bttn)
         {
 
             // A right answer adds score and a wrong one costs a life; either way the next question

@@ -53,7 +53,7 @@ public class peoplescript : MonoBehaviour {
     {
 
         // btn must use the same numbering as CorrectAnsw set in the inspector.
-        if(quizzes[count].CorrectAnsw == btn)
+        if(quizzes[count - 1].CorrectAnsw == btn)
         {
 
             Debug.Log("correct");
