@@ -28,6 +28,7 @@ public class puzzleScript : MonoBehaviour {
             transform.position = RightPosition;
             InRightPosition = true;
             GetComponent<UnityEngine.Rendering.SortingGroup>().sortingOrder = 0;
+            endgame.picInPlace++;
         }
 		
 	}
