@@ -46,8 +46,7 @@ namespace UnityEngine
     public enum KeyCode
     {
         None,
-        Return,
-        Space
+        Return
     }
 
     [AttributeUsage(AttributeTargets.Field)]
