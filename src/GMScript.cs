@@ -102,6 +102,8 @@ public class GMScript : MonoBehaviour {
 
 
                 lifemanger.Instance.decrementLife();
+                // One life per key press: the word is checked again only when the key is pressed.
+                wordlength = 0;
             }
         }
  

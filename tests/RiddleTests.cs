@@ -102,7 +102,7 @@ public class RiddleTests : World
     }
 
     [Fact]
-    public void AWrongSevenLetterWordCostsALifeEachFrame()
+    public void AWrongSevenLetterWordCostsOneLifePerKeyPress()
     {
         Spelling();
         Spell("YNAMREG");
@@ -110,7 +110,7 @@ public class RiddleTests : World
         Engine.Frame();
         Assert.Equal(2, Lives);
         Engine.Frame();
-        Assert.Equal((1, 0), (Lives, SceneIndex));
+        Assert.Equal((2, 0), (Lives, SceneIndex));
     }
 
     static void LoseALifeAndScore()
