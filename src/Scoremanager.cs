@@ -39,7 +39,7 @@ public class Scoremanager : MonoBehaviour {
 
     public void UpdateScpre() {
         score = score + 5;
-        ScoreText.text = score.ToString();
+        ScoreText.text = "Score:" + score;
 
     }
 

@@ -32,12 +32,12 @@ public class SceneTests : World
         var scoreLabel = Scoremanager.Instance.ScoreText;
         Assert.Equal("Score:0", scoreLabel.text);
         Assert.Equal(19, Loads<EasyCorrecr>(s => s.AnswerisCorrect()));
-        Assert.Equal("5", scoreLabel.text);
+        Assert.Equal("Score:5", scoreLabel.text);
 
         var nextLabel = Label("Score");
         nextLabel.gameObject.AddComponent<Scoringscript>();
         Engine.Frame();
-        Assert.Equal(("10", 10), (nextLabel.text, Scoremanager.score));
+        Assert.Equal(("Score:10", 10), (nextLabel.text, Scoremanager.score));
     }
 
     [Fact]
