@@ -34,7 +34,7 @@ public class timerintro : MonoBehaviour
         {
             currentTime = 0;
             // Restarts from 180 seconds before sending the player to scene 11.
-            currentTime = 180f;
+            currentTime = startingTime;
             SceneManager.LoadScene(11);
         }
             
