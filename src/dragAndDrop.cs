@@ -7,7 +7,7 @@ public class dragAndDrop : MonoBehaviour {
     /// <summary>
     /// Next sorting order; each pick raises it so the newest piece draws on top.
     /// </summary>
-    int OIL = 1;
+    int nextSortingOrder = 1;
 
     public GameObject SelectedPiece;
 	
@@ -28,9 +28,9 @@ public class dragAndDrop : MonoBehaviour {
             {
                 SelectedPiece = hit.transform.gameObject;
                 SelectedPiece.GetComponent<puzzleScript>().selected = true;
-                SelectedPiece.GetComponent<UnityEngine.Rendering.SortingGroup>().sortingOrder = OIL;
+                SelectedPiece.GetComponent<UnityEngine.Rendering.SortingGroup>().sortingOrder = nextSortingOrder;
 
-                OIL += 1;
+                nextSortingOrder += 1;
             }
 
            
