@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Rendering;
 using Xunit;
 
-// J20 jigsaw: two pieces whose places are (10, 10) and (20, 10), scattered at start.
+// The jigsaw: two pieces whose places are (10, 10) and (20, 10), scattered at start.
 public class JigsawTests : World
 {
     [Fact]

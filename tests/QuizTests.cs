@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J12 music, J13 historical places, J14 historical people: three questions whose right buttons
+// The music, historical places and historical people quizzes: three questions whose right buttons
 // are 1, 2 and 3, answered right, wrong, right.
 public class QuizTests : World
 {

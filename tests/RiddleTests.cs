@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J3 screens, J4 start over, J5 team name, J6-J10 riddles and the easy choice, J11 spelling.
+// Screens, starting over, the team name, the riddles and the easy choice, spelling.
 public class RiddleTests : World
 {
     [Fact]

@@ -5,8 +5,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// J15 lives, J16 score, J17 countdown, J18 pause, J19 drag pictures, J21 dialog, J22 print,
-// J23 quit, J24 an object kept across scenes.
+// Lives, score, the countdown, pause, dragging pictures, the dialog, printing, quitting and an
+// object kept across scenes.
 public class SceneTests : World
 {
     [Fact]

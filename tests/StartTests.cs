@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// J1 start the game, J2 choose a language.
+// Starting the game and choosing a language.
 public class StartTests : World
 {
     [Fact]
